@@ -122,5 +122,26 @@ namespace Tetra
                 }
             }
         }
+
+        public void MatrixErzeugen11(int n)
+        {
+            ButtonnummernUmrechnen11();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen11()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve11()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen11(int i)
+        {
+            LoesungAnzeigen(i);
+        }
     }
 }

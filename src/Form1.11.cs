@@ -111,5 +111,25 @@ namespace Tetra
             }
         }
 
+        public void MatrixErzeugen12(int i)
+        {
+            ButtonnummernUmrechnen12();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen12()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve12()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen12(int i)
+        {
+            LoesungAnzeigen(i);
+        }
     }
 }

@@ -125,5 +125,26 @@ namespace Tetra
                 }
             }
         }
+
+        public void MatrixErzeugen13(int kombinationszaehler)
+        {
+            ButtonnummernUmrechnen13();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen13()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve13()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen13(int i)
+        {
+            LoesungAnzeigen(i);
+        }
     }
 }

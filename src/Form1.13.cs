@@ -111,5 +111,26 @@ namespace Tetra
                 }
             }
         }
+
+        public void MatrixErzeugen14(int c)
+        {
+            ButtonnummernUmrechnen14();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen14()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve14()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen14(int i)
+        {
+            LoesungAnzeigen(i);
+        }
     }
 }

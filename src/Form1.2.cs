@@ -11,27 +11,28 @@ namespace Tetra
         /// </summary>
         public void knotenErzeugen()
         {
-            // Header 0 is the root and headers 1 to 105 stand for matrix columns 0 to 104, so
+            // Header 0 is the root and headers 1 to 7N stand for matrix columns 0 to 7N - 1, so
             // matrix column n maps to Header[n + 1].
-            Header = new Node[106];
-            Node[] AktuellerKnoten = new Node[105];
+            int Spaltenzahl = 7 * LoesungenNode.Length;
+            Header = new Node[Spaltenzahl + 1];
+            Node[] AktuellerKnoten = new Node[Spaltenzahl];
             int PositionRow = 0;
             // Die Header erhalten ihre Nummern
-            for (int i = 0; i < 106; i++)
+            for (int i = 0; i < Spaltenzahl + 1; i++)
             {
                 Header[i] = new Node();
                 Header[i].col = i;
             }
             // Die Header werden im Kreis verkettet
-            Header[0].left = Header[105];
-            Header[105].right = Header[0];
-            for (int i = 0; i < 105; i++)
+            Header[0].left = Header[Spaltenzahl];
+            Header[Spaltenzahl].right = Header[0];
+            for (int i = 0; i < Spaltenzahl; i++)
             {
                 Header[i].right = Header[i + 1];
                 Header[i + 1].left = Header[i];
             }
             // AktuellerKnoten ist so zu Anfang der Header der Spalte 1
-            for (int i = 0; i < 105; i++)
+            for (int i = 0; i < Spaltenzahl; i++)
             {
                 // Each entry holds the lowest node of its column, so insertbottom appends the next
                 // row below it.
@@ -44,7 +45,7 @@ namespace Tetra
                 Node[] erhaelt_rechts = new Node[16];
                 PositionRow = 0;
 
-                for (int Spalten = 0; Spalten < 105; Spalten++)
+                for (int Spalten = 0; Spalten < Spaltenzahl; Spalten++)
                 {
                     if (Matrix[Zeilen, Spalten] == 1)
                     {
@@ -119,8 +120,8 @@ namespace Tetra
                 ich.remove(Header);
                 for (Node rows = ich.bottom; rows != ich; rows = rows.bottom)
                 {
-                    // This holds one row per search level. LoesungSpeichern reads 15 entries, one
-                    // per piece.
+                    // This holds one row per search level. LoesungSpeichern reads one entry per
+                    // piece of the search.
                     LoesungenNode[i1] = rows;
                     i1++;
 
@@ -236,27 +237,29 @@ namespace Tetra
             Loesung[loesungsnummer] = new EineLoesung(b1, b2, b3, b4, b5
                 , b6, b7, b8, b9, b10, b11, b12, b13, b14, b15);
 
-            for (int i = 0; i < 15; i++)
+            int N = LoesungenNode.Length;
+            for (int i = 0; i < N; i++)
             {
                 Stein zwb = new Stein();
                 int durchlaufen = 0;
-                for (int steinnummern = 0; steinnummern < 15; steinnummern++)
+                for (int steinnummern = 0; steinnummern < N; steinnummern++)
                 {
-                    // Columns 0 to 14 mark the piece. Id becomes the column number plus 1 (1 to
-                    // 15), and an Id of 0 matches no case below.
+                    // Columns 0 to N - 1 mark the piece. Id becomes the number (1 to 15) of the
+                    // piece p in that column, sortId[p] = column + 1, and an Id of 0 matches no
+                    // case below.
                     if (Matrix[LoesungenNode[i].row, steinnummern] == 1)
                     {
-                        zwb.Id = steinnummern + 1;
+                        zwb.Id = Array.IndexOf(sortId, steinnummern + 1) + 1;
                     }
                 }
 
-                // Columns 15 to 104 are cells and map through Buttonnummern[0..89], plus 1. With
-                // six slots in buttonnummern, a row may cover at most six cells.
-                for (int knobelsteine = 15; knobelsteine < 105; knobelsteine++)
+                // Columns N to 7N - 1 are cells and map through Buttonnummern[0..6N - 1], plus 1.
+                // With six slots in buttonnummern, a row may cover at most six cells.
+                for (int knobelsteine = N; knobelsteine < 7 * N; knobelsteine++)
                 {
                     if (Matrix[LoesungenNode[i].row, knobelsteine] == 1)
                     {
-                        buttonnummern[durchlaufen] = Buttonnummern[knobelsteine - 15] + 1;
+                        buttonnummern[durchlaufen] = Buttonnummern[knobelsteine - N] + 1;
                         durchlaufen++;
                     }
                 }

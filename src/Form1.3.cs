@@ -117,6 +117,26 @@ namespace Tetra
                 }
             }
         }
+        public void MatrixErzeugen3(int i)
+        {
+            ButtonnummernUmrechnen3();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen3()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve3()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen3(int i)
+        {
+            LoesungAnzeigen(i);
+        }
         #endregion
     }
 }

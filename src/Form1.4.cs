@@ -114,5 +114,26 @@ namespace Tetra
                     }
                 }
         }
+
+        public void MatrixErzeugen4(int nummer_binaerzahl)
+        {
+            ButtonnummernUmrechnen4();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen4()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve4()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen4(int i)
+        {
+            LoesungAnzeigen(i);
+        }
     }
 }

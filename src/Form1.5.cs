@@ -118,6 +118,21 @@ namespace Tetra {
             }
         }
 
+        public void MatrixErzeugen5(int i) {
+            ButtonnummernUmrechnen5();
+            MatrixAufbauen();
+        }
 
+        public void knotenErzeugen5() {
+            knotenErzeugen();
+        }
+
+        public void solve5() {
+            solve();
+        }
+
+        public void LoesungAnzeigen5(int i) {
+            LoesungAnzeigen(i);
+        }
     }
 }

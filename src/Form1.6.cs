@@ -82,5 +82,18 @@ namespace Tetra {
 				}
 			}
 		}
+		public void MatrixErzeugen6(int c) {
+			ButtonnummernUmrechnen6();
+			MatrixAufbauen();
+		}
+		public void knotenErzeugen6() {
+			knotenErzeugen();
+		}
+		public void solve6() {
+			solve();
+		}
+		public void LoesungAnzeigen6(int i) {
+			LoesungAnzeigen(i);
+		}
 	}
 }

@@ -127,5 +127,26 @@ namespace Tetra
                 }
             }
         }
+
+        public void MatrixErzeugen7(int j)
+        {
+            ButtonnummernUmrechnen7();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen7()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve7()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen7(int i)
+        {
+            LoesungAnzeigen(i);
+        }
     }
 }

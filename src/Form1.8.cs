@@ -83,5 +83,22 @@ namespace Tetra{
 							}
 					}
 			}
+		public void MatrixErzeugen8(int i)
+			{
+				ButtonnummernUmrechnen8();
+				MatrixAufbauen();
+			}
+		public void knotenErzeugen8()
+			{
+				knotenErzeugen();
+			}
+		public void solve8()
+			{
+				solve();
+			}
+		public void LoesungAnzeigen8(int i)
+			{
+				LoesungAnzeigen(i);
+			}
 	}
 }

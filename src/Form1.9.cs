@@ -113,5 +113,26 @@ namespace Tetra
             }
 
         }
+
+        public void MatrixErzeugen10(int i)
+        {
+            ButtonnummernUmrechnen10();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen10()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve10()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen10(int i)
+        {
+            LoesungAnzeigen(i);
+        }
     }
 }

@@ -115,5 +115,26 @@ namespace Tetra
                 }
             }
         }
+
+        public void MatrixErzeugen2(int j)
+        {
+            ButtonnummernUmrechnen2();
+            MatrixAufbauen();
+        }
+
+        public void knotenErzeugen2()
+        {
+            knotenErzeugen();
+        }
+
+        public void solve2()
+        {
+            solve();
+        }
+
+        public void LoesungAnzeigen2(int i)
+        {
+            LoesungAnzeigen(i);
+        }
     }
 }
