@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -27,8 +26,9 @@ namespace Tetra
 
         /// <summary>
         /// Eine Zeile für jede Lage eines gewählten Steins (sortId[p] != 0), gedreht und verschoben,
-        /// die ganz in der Figur liegt; Lagen, die früheren desselben Steins gleichen, fallen weg. Mit N = LoesungenNode.Length steht Stein p in Spalte sortId[p] - 1 und Feld c in
-        /// Spalte N + ButtonnummernReverse[c].
+        /// die ganz in der Figur liegt; Lagen, die früheren desselben Steins gleichen, fallen weg.
+        /// Mit N = LoesungenNode.Length steht Stein p in Spalte sortId[p] - 1 und Feld c in Spalte
+        /// N + ButtonnummernReverse[c].
         /// </summary>
         public void MatrixAufbauen()
         {
