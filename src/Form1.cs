@@ -189,9 +189,9 @@ namespace Tetra
         {
             if (LoesenIstFertig)
             {
-                // The last valid index is AnzahlLoesungen - 1. Forward stepping stops there and
-                // does nothing when no solutions exist.
-                if (AngezeigteLoesung < AnzahlLoesungen - 1 && AnzahlLoesungen != 0)
+                // The last stored solution is the smaller of AnzahlLoesungen and Loesung.Length, less 1.
+                // Forward stepping stops there and does nothing when no solutions exist.
+                if (AngezeigteLoesung < Math.Min(AnzahlLoesungen, Loesung.Length) - 1 && AnzahlLoesungen != 0)
                 {
                     AngezeigteLoesung++;
                     angezeigenLoesung(AngezeigteLoesung);

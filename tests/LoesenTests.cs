@@ -123,6 +123,15 @@ namespace Tetra.Tests
                 for (int i = 0; i < 5; i++) Hilfe.Klick(form, "btnZurueck");
                 Assert.Equal("Solution 1 of 6", Anzeige(form));
                 Assert.Equal(erste, Farben(form));
+                // more found than the 1000 stored: Next stops at the last stored one
+                for (int i = 6; i < form.Loesung.Length; i++) form.Loesung[i] = form.Loesung[i % 6];
+                form.AnzahlLoesungen = 1548;
+                form.AngezeigteLoesung = 998;
+                Hilfe.Klick(form, "btnVor");
+                Hilfe.Klick(form, "btnVor");
+                Assert.Equal("Solution 1000 of 1548", Anzeige(form));
+                Hilfe.Klick(form, "btnZurueck");
+                Assert.Equal("Solution 999 of 1548", Anzeige(form));
             }
         }
 
