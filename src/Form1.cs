@@ -65,8 +65,8 @@ namespace Tetra
                 string Figur = File.ReadAllText(Op.FileName);
                 // SpeichernUnter writes one character per cell and then the two characters of
                 // "\r\n". So only a file of exactly
-                // Buttonanzahl + 2 characters is accepted, and a file with any other ending or
-                // length is rejected.
+                // Buttonanzahl + 2 characters is accepted, and a file of any other length is
+                // rejected. The last two characters themselves are not checked.
                 if (Figur.Length == Welt.Buttonanzahl + 2)
                 {
                     // The count is only incremented below and never zeroed here, so it starts from
