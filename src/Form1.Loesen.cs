@@ -122,8 +122,8 @@ namespace Tetra
                 {
                     // This holds one row per search level. LoesungSpeichern reads one entry per
                     // piece of the search.
-                    LoesungenNode[i1] = rows;
-                    i1++;
+                    LoesungenNode[Suchtiefe] = rows;
+                    Suchtiefe++;
 
                     // Columns are covered left to right and restored right to left at 127.
                     // Restoring must undo the removals in reverse order, or the links do not come
@@ -146,7 +146,7 @@ namespace Tetra
                     {
                         Header[cols.col].restore(Header);
                     }
-                    i1--;
+                    Suchtiefe--;
                 }
                 ich.restore(Header);
             }
@@ -156,7 +156,7 @@ namespace Tetra
         {
             LoesenIstFertig = false;
 
-            i1 = 0;
+            Suchtiefe = 0;
             btnVor.Visible = false;
             btnZurueck.Visible = false;
             AnzahlLoesungen = 0;

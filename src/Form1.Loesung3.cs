@@ -11,7 +11,7 @@ namespace Tetra
         public void loesung3()
         {
             LoesenIstFertig = false;
-            i1 = 0;
+            Suchtiefe = 0;
             btnVor.Visible = false;
             btnZurueck.Visible = false;
             AnzahlLoesungen = 0;

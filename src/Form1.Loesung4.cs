@@ -14,7 +14,7 @@ namespace Tetra
         public void loesung4()
         {
             LoesenIstFertig = false;
-            i1 = 0;
+            Suchtiefe = 0;
             btnVor.Visible = false;
             btnZurueck.Visible = false;
 

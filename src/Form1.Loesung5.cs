@@ -10,7 +10,7 @@ namespace Tetra {
             // arrays are generated and solutions are calculated: figure = 5 bricks
             
             LoesenIstFertig = false;
-            i1 = 0;
+            Suchtiefe = 0;
             btnVor.Visible = false;
             btnZurueck.Visible = false;
             AnzahlLoesungen = 0;

@@ -6,7 +6,7 @@ namespace Tetra {
 	public partial class Form1: Form {
 		public void loesung6() {
 			LoesenIstFertig = false;
-			i1 = 0;
+			Suchtiefe = 0;
 			btnVor.Visible = false;
 			btnZurueck.Visible = false;
 			AnzahlLoesungen = 0;

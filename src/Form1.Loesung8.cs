@@ -7,7 +7,7 @@ namespace Tetra{
 	{
 		public void loesung8()
 			{
-				LoesenIstFertig=false;i1=0;this.btnVor.Visible=false;this.btnZurueck.Visible=false;AnzahlLoesungen=0;AngezeigteLoesung=0;btnStart.Text="STOP";btnStart.BackColor=Color.Yellow;this.lblGefundeneLoesungen.Text="Solutions are calculated...";Application.DoEvents();
+				LoesenIstFertig=false;Suchtiefe=0;this.btnVor.Visible=false;this.btnZurueck.Visible=false;AnzahlLoesungen=0;AngezeigteLoesung=0;btnStart.Text="STOP";btnStart.BackColor=Color.Yellow;this.lblGefundeneLoesungen.Text="Solutions are calculated...";Application.DoEvents();
 				LoesungenNode=new Node[8];
 				nueberk8();
 				for (int i=0;i<bin.Length;i++)

@@ -13,7 +13,7 @@ namespace Tetra
         public bool Stop;
         public int AnzahlLoesungen;
         public int AngezeigteLoesung;
-        public int i1;
+        public int Suchtiefe;
         public int[] Buttonnummern;
         public int[] ButtonnummernReverse;
         public Node[] Header;
