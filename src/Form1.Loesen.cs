@@ -103,7 +103,7 @@ namespace Tetra
             if (Header[0].right == Header[0])
             {
                 // Lösung speichern
-                if (AnzahlLoesungen < 1000)
+                if (AnzahlLoesungen < Loesung.Length)
                 {
                     LoesungSpeichern(AnzahlLoesungen);
                 }
@@ -114,7 +114,7 @@ namespace Tetra
             if (GetShortestColumn(Header[0]) != 0)
             {
 
-                // The state is unchanged since the check at 106, so this call returns the same
+                // The state is unchanged since the check above, so this call returns the same
                 // column.
                 Node ich = Header[GetShortestColumn(Header[0])];
                 ich.remove(Header);
@@ -125,7 +125,7 @@ namespace Tetra
                     LoesungenNode[Suchtiefe] = rows;
                     Suchtiefe++;
 
-                    // Columns are covered left to right and restored right to left at 127.
+                    // Columns are covered left to right and restored right to left below.
                     // Restoring must undo the removals in reverse order, or the links do not come
                     // back intact.
                     for (Node cols = rows.right; cols != rows; cols = cols.right)
