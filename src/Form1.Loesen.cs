@@ -116,9 +116,9 @@ namespace Tetra
 
                 // The state is unchanged since the check above, so this call returns the same
                 // column.
-                Node ich = Header[GetShortestColumn(Header[0])];
-                ich.remove(Header);
-                for (Node rows = ich.bottom; rows != ich; rows = rows.bottom)
+                Node spaltenkopf = Header[GetShortestColumn(Header[0])];
+                spaltenkopf.remove(Header);
+                for (Node rows = spaltenkopf.bottom; rows != spaltenkopf; rows = rows.bottom)
                 {
                     // This holds one row per search level. LoesungSpeichern reads one entry per
                     // piece of the search.
@@ -148,7 +148,7 @@ namespace Tetra
                     }
                     Suchtiefe--;
                 }
-                ich.restore(Header);
+                spaltenkopf.restore(Header);
             }
         }
 
@@ -255,11 +255,11 @@ namespace Tetra
 
                 // Columns N to 7N - 1 are cells and map through Buttonnummern[0..6N - 1], plus 1.
                 // With six slots in buttonnummern, a row may cover at most six cells.
-                for (int knobelsteine = N; knobelsteine < 7 * N; knobelsteine++)
+                for (int feldspalte = N; feldspalte < 7 * N; feldspalte++)
                 {
-                    if (Matrix[LoesungenNode[i].row, knobelsteine] == 1)
+                    if (Matrix[LoesungenNode[i].row, feldspalte] == 1)
                     {
-                        buttonnummern[durchlaufen] = Buttonnummern[knobelsteine - N] + 1;
+                        buttonnummern[durchlaufen] = Buttonnummern[feldspalte - N] + 1;
                         durchlaufen++;
                     }
                 }

@@ -74,16 +74,16 @@ namespace Tetra
             int index = 0;
        
 
-            string[] temp = new string[32768];
+            string[] binaerzahlen = new string[32768];
             for (int i = 0; i < 32768; i++)
             {
-                temp[i] = Convert.ToString(i, 2);
+                binaerzahlen[i] = Convert.ToString(i, 2);
             }
-            for (int i = 0; i < temp.Length; i++)
+            for (int i = 0; i < binaerzahlen.Length; i++)
             {
-                if (temp[i].Count(c => c == '1') == 10)
+                if (binaerzahlen[i].Count(c => c == '1') == 10)
                 {
-                    bin[index] = temp[i];
+                    bin[index] = binaerzahlen[i];
                     index++;
                 }
             }

@@ -74,20 +74,20 @@ namespace Tetra
         private void nueberk11()
         {
             bin = new string[1365];
-            Int32 a1 = 0;
-            string[] bin2 = new string[32768];
+            Int32 anzahl = 0;
+            string[] binaerzahlen = new string[32768];
             for (Int32 i = 0; i < 32768; i++)
             {
-                bin2[i] = Convert.ToString(i, 2);
+                binaerzahlen[i] = Convert.ToString(i, 2);
 
             }
 
-            for (Int32 i = 0; i < bin2.Length; i++)
+            for (Int32 i = 0; i < binaerzahlen.Length; i++)
             {
-                if (bin2[i].Count(c => c == '1') == 11)
+                if (binaerzahlen[i].Count(c => c == '1') == 11)
                 {
-                    bin[a1] = bin2[i];
-                    a1++;
+                    bin[anzahl] = binaerzahlen[i];
+                    anzahl++;
                 }
             }
 

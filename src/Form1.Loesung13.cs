@@ -85,17 +85,17 @@ namespace Tetra
 
             // zählvariable
             int j = 0;
-            string[] bin1 = new string[32768];
+            string[] binaerzahlen = new string[32768];
 
             for (int n = 0; n < 32768; n++)
             {
-                bin1[n] = Convert.ToString(n, 2);
+                binaerzahlen[n] = Convert.ToString(n, 2);
             }
-            for (int i = 0; i < bin1.Length; i++)
+            for (int i = 0; i < binaerzahlen.Length; i++)
             {
-                if (bin1[i].Count(c => c == '1') == 13)
+                if (binaerzahlen[i].Count(c => c == '1') == 13)
                 {
-                    bin[j] = bin1[i];
+                    bin[j] = binaerzahlen[i];
                     j++;
                 }
             }

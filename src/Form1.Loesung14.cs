@@ -73,16 +73,16 @@ namespace Tetra
 
             bin = new string[15];
             int komb = 0;
-            string[] dez = new string[32768];
+            string[] binaerzahlen = new string[32768];
             for (int i = 0; i < 32768; i++)
             {
-                dez[i] = Convert.ToString(i, 2);
+                binaerzahlen[i] = Convert.ToString(i, 2);
             }
-            for (int i = 0; i < dez.Length; i++)
+            for (int i = 0; i < binaerzahlen.Length; i++)
             {
-                if (dez[i].Count(c => c == '1') == 14)
+                if (binaerzahlen[i].Count(c => c == '1') == 14)
                 {
-                    bin[komb] = dez[i];
+                    bin[komb] = binaerzahlen[i];
                     komb++;
                 }
             }

@@ -71,18 +71,18 @@ namespace Tetra
         {
             bin = new string[105];
             int zaehlerbin = 0;
-            string[] array = new string[32768];
+            string[] binaerzahlen = new string[32768];
             
             for (int j = 0; j < 32768; j++)
             {
-                array[j] = Convert.ToString(j, 2);
+                binaerzahlen[j] = Convert.ToString(j, 2);
             }
             
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < binaerzahlen.Length; i++)
             {
-                if (array[i].Count(c2 => c2 == '1') == 2)
+                if (binaerzahlen[i].Count(c => c == '1') == 2)
                 {
-                    bin[zaehlerbin] = array[i];
+                    bin[zaehlerbin] = binaerzahlen[i];
                     zaehlerbin++;
                 }
             }

@@ -75,21 +75,21 @@ namespace Tetra
             bin = new string[455];
             int j = 0;
             // Array für die Binärzahlen, die in der Schleife unten bearbeitet werden
-            string[] test1 = new string[32768];
+            string[] binaerzahlen = new string[32768];
             //Schleife um von dezimal in binarysymbol umzurechnen, damit kann man auch schnell durch substr die ersten halbbytes
             //zeichen herausbekommen
             for (int i = 0; i < 32768; i++)
             {
-                test1[i] = Convert.ToString(i, 2);
+                binaerzahlen[i] = Convert.ToString(i, 2);
             }
 
             //Schleife um zu prüfen, ob mit ein N-Faltiges binär-symbol ist den die die einzigen am Anfang
             //Länge von bin wird wahrscheinlich immer 455 sein
-            for (int i = 0; i < test1.Length; i++)
+            for (int i = 0; i < binaerzahlen.Length; i++)
             {
-                if (test1[i].Count(c => c == '1') == 3)
+                if (binaerzahlen[i].Count(c => c == '1') == 3)
                 {
-                    bin[j] = test1[i];
+                    bin[j] = binaerzahlen[i];
                     j++;
                 }
             }

@@ -53,15 +53,15 @@ namespace Tetra {
 		}
 		private void nueberk6() {
 			bin = new string[5005];
-			int num = 0;
-			string[] array = new string[32768];
+			int anzahl = 0;
+			string[] binaerzahlen = new string[32768];
 			for (int i = 0; i < 32768; i++) {
-				array[i] = Convert.ToString(i, 2);
+				binaerzahlen[i] = Convert.ToString(i, 2);
 			}
-			for (int i = 0; i < array.Length; i++) {
-				if (array[i].Count(c => c == '1') == 6) {
-					bin[num] = array[i];
-					num++;
+			for (int i = 0; i < binaerzahlen.Length; i++) {
+				if (binaerzahlen[i].Count(c => c == '1') == 6) {
+					bin[anzahl] = binaerzahlen[i];
+					anzahl++;
 				}
 			}
 			for (int i = 0; i < bin.Length; i++) {

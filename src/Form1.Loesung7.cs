@@ -83,17 +83,17 @@ namespace Tetra
             //dient dem Zählen der bereits eingefügten Elemente
             int i = 0;
             //dient der Binär Umrechung im nachhinein
-            string[] k = new string[32768];
+            string[] binaerzahlen = new string[32768];
             for (int m = 0; m < 32768; m++)
             {
                 //alle ganzzahlen bis 32768 werden umgerechnet
-                k[m] = Convert.ToString(m, 2);
+                binaerzahlen[m] = Convert.ToString(m, 2);
             }
-            for (int m = 0; m < k.Length; m++)
+            for (int m = 0; m < binaerzahlen.Length; m++)
             {
                 //wenn die binärzahl genau 7 der Ziffer '1' enthält wird sie Zwischengespeichert
-                if(k[m].Count(c => c == '1') == 7) {
-                   bin[i] = k[m];
+                if(binaerzahlen[m].Count(c => c == '1') == 7) {
+                   bin[i] = binaerzahlen[m];
                     //der Zähler wird erhöht
                     i++;
                 }

@@ -44,12 +44,12 @@ namespace Tetra
                 else Figur += "0";
             }
 
-            SaveFileDialog __Speichern = new SaveFileDialog();
-            __Speichern.DefaultExt = "*.tet";
-            __Speichern.Filter = "TET Dateien|*.tet";
-            if (__Speichern.ShowDialog() == DialogResult.OK && __Speichern.Filter.Length > 0)
+            SaveFileDialog Speichern = new SaveFileDialog();
+            Speichern.DefaultExt = "*.tet";
+            Speichern.Filter = "TET Dateien|*.tet";
+            if (Speichern.ShowDialog() == DialogResult.OK && Speichern.Filter.Length > 0)
             {
-                var SW = File.CreateText(__Speichern.FileName);
+                var SW = File.CreateText(Speichern.FileName);
                 SW.Write(Figur + "\r\n");
                 SW.Close();
             }
