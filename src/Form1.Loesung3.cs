@@ -7,7 +7,7 @@ namespace Tetra
 {
     public partial class Form1 : Form
     {
-        #region dreier Verity
+        #region dreier Variante
         public void loesung3()
         {
             LoesenIstFertig = false;
